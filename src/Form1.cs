@@ -37,8 +37,8 @@ namespace MapaEditor
 		public short[,] stuffnakui = new short[1025, 1025];
 		public short[,] sprnakui = new short[1025, 1025];
 		public short[,] actnakui = new short[1025, 1025];
-		private Bitmap uBitmap = new Bitmap(@"bmp\bkg.png");
-		private Bitmap dBitmap = new Bitmap(@"bmp\mask.png");
+		private Bitmap uBitmap = new Bitmap(@"bmp/bkg.png");
+		private Bitmap dBitmap = new Bitmap(@"bmp/mask.png");
 
 		Pen pen = new Pen(Color.Black, 1);
 		SolidBrush brush = new SolidBrush(Color.Red);
@@ -213,8 +213,8 @@ namespace MapaEditor
 
 				// Slot 255 is kept for the background tile used for empty or out-of-map cells. It
 				// is filled after the list, so a list of 256 entries would overwrite it.
-				Item[255].file = @"bmp\bkg.png";
-				Item[255].bmp = new Bitmap(@"bmp\bkg.png");
+				Item[255].file = @"bmp/bkg.png";
+				Item[255].bmp = new Bitmap(@"bmp/bkg.png");
 				Item[255].bmp.MakeTransparent(data.transp);
 			}
 			#endregion
@@ -285,6 +285,8 @@ namespace MapaEditor
 						Act[i].Stats = r.ReadBytes(10);
 						Act[i].inventory = r.ReadByte();
 						// Each inventory entry is an (item id, amount) byte pair.
+						Act[i].ItemID = new byte[Act[i].inventory];
+						Act[i].amount = new byte[Act[i].inventory];
 						if (Act[i].inventory > 0)
 						{
 							int n;

@@ -227,7 +227,7 @@ namespace MapaEditor
             byte[] b = new byte[30];
             Encoding EUni = Encoding.Unicode;
 
-            if ((worldmap = new FileInfo("maps\\\\world.wmap")).Exists)
+            if ((worldmap = new FileInfo("maps/world.wmap")).Exists)
             {
                 using (BinaryReader map_data = new BinaryReader(worldmap.OpenRead()))
                 {
