@@ -19,16 +19,19 @@ namespace MapaEditor.Tests
 	static class Editor
 	{
 		static readonly string data = AppDomain.CurrentDomain.BaseDirectory;
+		static readonly string folders = Path.Combine(Path.GetTempPath(), "MapaEditor.Tests");
 
 		static Editor()
 		{
 			Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+			if (Directory.Exists(folders))
+				Directory.Delete(folders, true);
 		}
 
 		/// <summary>Copies the shipped data into a new folder and makes it current.</summary>
 		public static string Folder()
 		{
-			string dir = Path.Combine(Path.GetTempPath(), "mapa" + Guid.NewGuid().ToString("N"));
+			string dir = Path.Combine(folders, Guid.NewGuid().ToString("N"));
 			foreach (string sub in new[] { "bmp", "maps" })
 			{
 				Directory.CreateDirectory(Path.Combine(dir, sub));
