@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -109,6 +110,20 @@ namespace MapaEditor.Tests
 		{
 			typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
 				.Invoke(c, new object[] { new MouseEventArgs(b, 1, x, y, 0) });
+		}
+
+		public static void Hover(Control c, int x, int y)
+		{
+			typeof(Control).GetMethod("OnMouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(c, new object[] { new MouseEventArgs(MouseButtons.None, 0, x, y, 0) });
+		}
+
+		/// <summary>What the control paints.</summary>
+		public static Bitmap View(Control c)
+		{
+			Bitmap bmp = new Bitmap(c.Width, c.Height);
+			c.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+			return bmp;
 		}
 
 		/// <summary>

@@ -245,8 +245,7 @@ namespace MapaEditor.Tests
 			{
 				Get<ComboBox>(f, "comboBox1").SelectedIndex = n;
 				Assert.Equal(lists[n], list.Items.Cast<string>());
-				typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-					.Invoke(list, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0) });
+				Hover(list, 5, 5);
 				Assert.True(panel.Visible);
 				Assert.Equal(widths[n], panel.Width);
 			}
@@ -268,8 +267,7 @@ namespace MapaEditor.Tests
 			Cfg("ScrollOnClick", "0");
 			Cfg("ScrollSpeed", "0");
 			f = Start();
-			typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-				.Invoke(f.pictureBox1, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0) });
+			Hover(f.pictureBox1, 5, 5);
 			Assert.Equal(new short[] { -1, -2 }, new[] { f.camX, f.camY });
 			f.Close();
 		}
@@ -291,7 +289,7 @@ namespace MapaEditor.Tests
 			Add(f, 3, 0, 1, 1);
 			Cell(f, 0, 0);
 			Color rock = Color.FromArgb(120, 120, 120), grass = Color.FromArgb(60, 150, 60), barrel = Color.FromArgb(140, 80, 30), man = Color.FromArgb(40, 60, 200);
-			Bitmap bmp = View(f);
+			Bitmap bmp = View(f.pictureBox1);
 			Assert.Equal(rock, bmp.GetPixel(64, 36));
 			Assert.Equal(Color.FromArgb(0, 0, 0), bmp.GetPixel(32, 31));
 			Assert.Equal(Color.FromArgb(40, 40, 48), bmp.GetPixel(400, 300));
@@ -300,19 +298,12 @@ namespace MapaEditor.Tests
 			Assert.Equal(grass, bmp.GetPixel(96, 56));
 
 			data.HStuff = data.HSprite = data.HAct = false;
-			bmp = View(f);
+			bmp = View(f.pictureBox1);
 			Assert.Equal(barrel, bmp.GetPixel(128, 20));
 			Assert.Equal(grass, bmp.GetPixel(128, 36));
 			Assert.Equal(man, bmp.GetPixel(160, 40));
 			Assert.Equal(255, bmp.GetPixel(96, 56).R);
 			f.Close();
-		}
-
-		static Bitmap View(Form1 f)
-		{
-			Bitmap bmp = new Bitmap(f.pictureBox1.Width, f.pictureBox1.Height);
-			f.pictureBox1.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
-			return bmp;
 		}
 	}
 }

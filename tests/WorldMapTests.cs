@@ -34,14 +34,6 @@ namespace MapaEditor.Tests
 			Click(w, "Применить");
 		}
 
-		static Bitmap View(Form5 w)
-		{
-			PictureBox p = Field<PictureBox>(w, "pictureBox1");
-			Bitmap bmp = new Bitmap(p.Width, p.Height);
-			p.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
-			return bmp;
-		}
-
 		[Fact]
 		public void StartLoadsTheWorldMapOrSaysItIsMissing()
 		{
@@ -84,7 +76,7 @@ namespace MapaEditor.Tests
 			Assert.Equal(picture, data.filename);
 			Get<CheckBox>(w, "checkBox1").Checked = true;
 			Assert.True(data.ShowGrid);
-			Bitmap view = View(w);
+			Bitmap view = View(Field<PictureBox>(w, "pictureBox1"));
 			Assert.Equal(new Size(200, 100), Field<PictureBox>(w, "pictureBox1").Size);
 			Assert.Equal(Color.FromArgb(200, 0, 0), view.GetPixel(10, 5));
 			Assert.Equal(Color.Gray.ToArgb(), view.GetPixel(20, 5).ToArgb());
@@ -107,7 +99,7 @@ namespace MapaEditor.Tests
 			Assert.Equal("0||False|", Select(w, 2, 6));
 
 			Get<ComboBox>(w, "comboBox2").SelectedIndex = 10;
-			Bitmap view = View(w);
+			Bitmap view = View(Field<PictureBox>(w, "pictureBox1"));
 			Assert.Equal(Color.Red.ToArgb(), view.GetPixel(90, 100).ToArgb());
 			Assert.NotEqual(Color.Red.ToArgb(), view.GetPixel(110, 100).ToArgb());
 			Dialog(() => w.Close(), m => Click(m, "No"));
