@@ -42,7 +42,7 @@ namespace MapaEditor
 
 		Pen pen = new Pen(Color.Black, 1);
 		SolidBrush brush = new SolidBrush(Color.Red);
-		byte[] tick = new byte[21];
+		byte[] tick = new byte[256];
 
 		public Form1()
 		{
@@ -325,19 +325,19 @@ namespace MapaEditor
 		/// <summary>
 		/// Runs every 200 ms on a thread-pool thread. tick[n] counts 0..n-1 and wraps, so a sprite
 		/// with n frames per action steps through its frames at 5 frames per second. For n = 1,
-		/// tick[1] stays 0.
+		/// tick[1] stays 0. Each counter is written once a step, so paint never reads n.
 		/// </summary>
 		private void OnTimedEvent(Object source, ElapsedEventArgs e)
 		{
 			Int16 i;
 			// Index 0 and 1 are never advanced, so one-frame animations always show frame 0.
-			for (i = 2; i <= 20; i++)
+			for (i = 2; i <= 255; i++)
 			{
-				tick[i] = (Byte)(tick[i] + 1);
-				if (tick[i] == i)
+				if (tick[i] + 1 == i)
 				{
 					tick[i] = 0;
 				}
+				else tick[i] = (Byte)(tick[i] + 1);
 			}
 		}
 
@@ -613,9 +613,9 @@ namespace MapaEditor
 			{
 				for (curx = 0; curx < pictureBox1.Width; curx = (short)(curx + 64))
 				{
-					// A cell outside the map, or with an index greater than kolitems, is drawn
-					// with the background tile Item[255], which loaddbs sets up.
-					if ((zx > mapX) || (zy > mapY) || (zx < 0) || (zy < 0) || (mapanakui[zy, zx] > kolitems))
+					// A cell outside the map, or with an index that is not below kolitems, is
+					// drawn with the background tile Item[255], which loaddbs sets up.
+					if ((zx > mapX) || (zy > mapY) || (zx < 0) || (zy < 0) || (mapanakui[zy, zx] >= kolitems))
 						g.DrawImage(Item[255].bmp, curx - 32, cury - 16 - (Item[255].bmp.Height - 32));
 					else
 					{
@@ -630,14 +630,13 @@ namespace MapaEditor
 						}
 						else
 							g.DrawImage(Item[mapanakui[zy, zx]].bmp, curx - 32, cury - 16 - (Item[mapanakui[zy, zx]].bmp.Height - 32));
-						// A layer is shown only when its index is at or below the loaded count.
-						// The empty value 255 fails this test as long as fewer than 255 entries
-						// are loaded.
-						if (stuffnakui[zy, zx] <= kolstuff) stuff=true;
+						// A layer is shown only when its index is below the loaded count, so the
+						// empty value 255 fails this test too.
+						if (stuffnakui[zy, zx] < kolstuff) stuff=true;
 						//если у текущей клетки есть спрайт, то создаем соответствующую переменную и выводим графику
-						if (sprnakui[zy, zx] <= kolspr)	sprata = true;
+						if (sprnakui[zy, zx] < kolspr)	sprata = true;
 						//если у текущей клетки есть актер, то создаем соответствующую переменную и выводим графику
-						if (actnakui[zy, zx] <= kolact)	ignora = true;
+						if (actnakui[zy, zx] < kolact)	ignora = true;
 						//если текущая клетка равна той, что необходимо найти - то создаем соответствующую переменную
 						if (findi == mapanakui[zy, zx]) stuffusel = true;
 					}
@@ -732,7 +731,7 @@ namespace MapaEditor
 
 				for (curx = 0; curx < pictureBox1.Width; curx = (short)(curx + 64))
 				{
-					if ((zx > mapX) || ((zy + 1) > mapY) || (zx < 0) || (zy < 0) || (mapanakui[zy + 1, zx] > kolitems))
+					if ((zx > mapX) || ((zy + 1) > mapY) || (zx < 0) || (zy < 0) || (mapanakui[zy + 1, zx] >= kolitems))
 					{ g.DrawImage(Item[255].bmp, curx , cury - (Item[255].bmp.Height - 32)); }
 					else
 					{
@@ -746,11 +745,11 @@ namespace MapaEditor
 						else
 							g.DrawImage(Item[mapanakui[zy + 1, zx]].bmp, curx , cury - (Item[mapanakui[zy + 1, zx]].bmp.Height - 32));
 						//если у текущей клетки есть сгусток, то создаем соответствующую переменную
-						if (stuffnakui[zy + 1, zx] <= kolstuff) stuff = true;
+						if (stuffnakui[zy + 1, zx] < kolstuff) stuff = true;
 						//если у текущей клетки есть спрайт, то создаем соответствующую переменную и выводим графику
-						if (sprnakui[zy + 1, zx] <= kolspr) sprata = true;
+						if (sprnakui[zy + 1, zx] < kolspr) sprata = true;
 						//если у текущей клетки есть актер, то создаем соответствующую переменную и выводим графику
-						if (actnakui[zy + 1, zx] <= kolact) ignora = true;
+						if (actnakui[zy + 1, zx] < kolact) ignora = true;
 						//если текущая клетка равна той, что необходимо найти - то создаем соответствующую переменную
 						if (findi == mapanakui[zy + 1, zx]) stuffusel = true;
 					}
@@ -1054,7 +1053,7 @@ namespace MapaEditor
 			if (comboBox1.SelectedIndex == 1)
 			{
 				//если целевая клетка за пределами карты или под ней нет пола, нельзя добавить предмет
-				if ((sel.x > mapX) || (sel.y > mapY) || (sel.x < 0) || (sel.y < 0) || (mapanakui[sel.y, sel.x] > kolitems))
+				if ((sel.x > mapX) || (sel.y > mapY) || (sel.x < 0) || (sel.y < 0) || (mapanakui[sel.y, sel.x] >= kolitems))
 					richTextBox1.AppendText("\nОбъект нельзя добавить за пределы карты или если под ним нет пола.");
 				else
 				{
@@ -1073,7 +1072,7 @@ namespace MapaEditor
 			//если работаем со спрайтами
 			if (comboBox1.SelectedIndex == 2)
 			{
-				if ((sel.x > mapX) || (sel.y > mapY) || (sel.x < 0) || (sel.y < 0) || (mapanakui[sel.y, sel.x] > kolitems))
+				if ((sel.x > mapX) || (sel.y > mapY) || (sel.x < 0) || (sel.y < 0) || (mapanakui[sel.y, sel.x] >= kolitems))
 					richTextBox1.AppendText("\nСпрайт нельзя добавить за пределы карты или если под ним нет пола.");
 				else
 				//если под целевой клеткой находится сплошная стена, то нельзя добавить предмет
@@ -1092,7 +1091,7 @@ namespace MapaEditor
 			}
 			if (comboBox1.SelectedIndex == 3)
 			{
-				if ((sel.x > mapX) || (sel.y > mapY) || (sel.x < 0) || (sel.y < 0) || (mapanakui[sel.y, sel.x] > kolitems))
+				if ((sel.x > mapX) || (sel.y > mapY) || (sel.x < 0) || (sel.y < 0) || (mapanakui[sel.y, sel.x] >= kolitems))
 					richTextBox1.AppendText("\nСпрайт нельзя добавить за пределы карты или если под ним нет пола.");
 				else
 				//если под целевой клеткой находится сплошная стена, то нельзя добавить предмет

@@ -303,6 +303,19 @@ namespace MapaEditor.Tests
 			Assert.Equal(grass, bmp.GetPixel(128, 36));
 			Assert.Equal(man, bmp.GetPixel(160, 40));
 			Assert.Equal(255, bmp.GetPixel(96, 56).R);
+
+			// Indices at the loaded counts, as a map keeps them when its lists have shrunk, are
+			// empty cells; a sprite may have more frames than the shipped ones.
+			f.mapanakui[2, 0] = f.kolitems;
+			f.stuffnakui[2, 1] = f.kolstuff;
+			f.sprnakui[3, 0] = f.kolspr;
+			f.actnakui[3, 1] = f.kolact;
+			bmp = View(f.pictureBox1);
+			Assert.Equal(Color.FromArgb(40, 40, 48), bmp.GetPixel(64, 64));
+			Assert.Equal(grass, bmp.GetPixel(128, 68));
+			Assert.Equal(grass, bmp.GetPixel(160, 80));
+			f.Sprite[0].kolkadr[0] = 25;
+			View(f.pictureBox1);
 			f.Close();
 		}
 	}
