@@ -568,7 +568,8 @@ namespace MapaEditor
 				richTextBox1.AppendText("\nСписок переключен на работу с актерами.");
 			}
 
-			listBox1.SelectedIndex = 0;
+			if (listBox1.Items.Count > 0)
+				listBox1.SelectedIndex = 0;
 		}
 
 		private void button1_Click(object sender, EventArgs e)
@@ -1037,6 +1038,8 @@ namespace MapaEditor
 
 		private void добавитьToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			// An empty list has nothing selected to add.
+			if (listBox1.SelectedIndex < 0) return;
 			if (comboBox1.SelectedIndex == 0)
 			{
 				if ((sel.x > mapX) || (sel.y > mapY) || (sel.x < 0) || (sel.y < 0))

@@ -251,6 +251,16 @@ namespace MapaEditor.Tests
 			}
 			Assert.Equal("Список переключен на работу с актерами.", Log(f));
 			f.Close();
+
+			Folder();
+			File.WriteAllBytes("Actors.db", new byte[] { 0 });
+			f = Start();
+			Menu(f, "Файл", "Новая карта");
+			Get<ComboBox>(f, "comboBox1").SelectedIndex = 3;
+			Assert.Empty(Get<ListBox>(f, "listBox1").Items);
+			Context(f, "Добавить");
+			Assert.Equal(255, f.actnakui[0, 0]);
+			f.Close();
 		}
 
 		[Fact]
