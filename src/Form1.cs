@@ -185,6 +185,7 @@ namespace MapaEditor
 					Item[i].desc = new string(tchar2);
 					Item[i].desc = Item[i].desc.Trim('\0');
 					Item[i].transp = r.ReadByte();
+					if (Item[i].bmp != null) Item[i].bmp.Dispose();
 					Item[i].bmp = new Bitmap(Item[i].file);
 					Item[i].bmp.MakeTransparent(data.transp);
 					listBox1.Items.Add(Item[i].desc);
@@ -206,6 +207,7 @@ namespace MapaEditor
 					Stuff[i].desc = new string(tchar2);
 					Stuff[i].desc = Stuff[i].desc.Trim('\0');
 					Stuff[i].transp = r.ReadByte();
+					if (Stuff[i].bmp != null) Stuff[i].bmp.Dispose();
 					Stuff[i].bmp = new Bitmap(Stuff[i].file);
 					Stuff[i].bmp.MakeTransparent(data.transp);
 				}
@@ -214,6 +216,7 @@ namespace MapaEditor
 				// Slot 255 is kept for the background tile used for empty or out-of-map cells. It
 				// is filled after the list, so a list of 256 entries would overwrite it.
 				Item[255].file = @"bmp/bkg.png";
+				if (Item[255].bmp != null) Item[255].bmp.Dispose();
 				Item[255].bmp = new Bitmap(@"bmp/bkg.png");
 				Item[255].bmp.MakeTransparent(data.transp);
 			}
@@ -249,6 +252,7 @@ namespace MapaEditor
 						{
 							Sprite[i].kolkadr[n] = r.ReadByte();
 						}
+						if (Sprite[i].bmp != null) Sprite[i].bmp.Dispose();
 						Sprite[i].bmp = new Bitmap(Sprite[i].file);
 						Sprite[i].bmp.MakeTransparent(data.transp);
 					}
@@ -1297,6 +1301,7 @@ namespace MapaEditor
 				else
 					g.DrawImage(im, 1, 1, im.Width, im.Height);
 				im.Dispose();
+				g.Dispose();
 			}
 			catch (Exception)
 			{
