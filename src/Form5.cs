@@ -309,11 +309,10 @@ namespace MapaEditor
                                     // false is written as one zero byte.
                                     byte[] b1 = EUni.GetBytes(map[i, j].desc);
                                     b = Encoding.Convert(EUni, Ecp, b1);
-                                    map_data.Write(b);
+                                    map_data.Write(b, 0, Math.Min(b.Length, 30));
                                     x = b.GetLength(0);
-                                    // Shorter text is padded with zeros up to 30 bytes. Text
-                                    // longer than 30 bytes is written in full, which shifts every
-                                    // record after it.
+                                    // Shorter text is padded with zeros up to 30 bytes. Longer
+                                    // text is cut at 30 bytes, so every record keeps its place.
                                     if (x < 30)
                                         for (int f = x; f < 30; f++) map_data.Write(false);
                                 }
@@ -337,7 +336,7 @@ namespace MapaEditor
                                     b2 = EUni.GetBytes("default");
                                 }
                                 b = Encoding.Convert(EUni, Ecp, b2);
-                                map_data.Write(b);
+                                map_data.Write(b, 0, Math.Min(b.Length, 30));
                                 x = b.GetLength(0);
                                 if (x < 30)
                                     for (int f = x; f < 30; f++) map_data.Write(false);
@@ -442,7 +441,7 @@ namespace MapaEditor
                                         {
                                             byte[] b1 = EUni.GetBytes(map[i, j].desc);
                                             b = Encoding.Convert(EUni, Ecp, b1);
-                                            map_data.Write(b);
+                                            map_data.Write(b, 0, Math.Min(b.Length, 30));
                                             x = b.GetLength(0);
                                             if (x < 30)
                                                 for (int f = x; f < 30; f++) map_data.Write(false);
@@ -466,7 +465,7 @@ namespace MapaEditor
                                             b2 = EUni.GetBytes("default");
                                         }
                                         b = Encoding.Convert(EUni, Ecp, b2);
-                                        map_data.Write(b);
+                                        map_data.Write(b, 0, Math.Min(b.Length, 30));
                                         x = b.GetLength(0);
                                         if (x < 30)
                                             for (int f = x; f < 30; f++) map_data.Write(false);

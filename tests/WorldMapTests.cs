@@ -112,14 +112,17 @@ namespace MapaEditor.Tests
 			Form1 f = NewMap();
 			Form5 w = Open(f);
 			Apply(w, 1, 2, 10, "City", "city.map");
+			Apply(w, 0, 2, 9, new string('v', 40), new string('m', 40));
 			string a = Path.GetFullPath("a.wmap"), b = Path.GetFullPath("b.wmap");
 			Dialog(() => Menu(w, "Меню", "Глобальная карта", "Сохранить"), Pick(Field<SaveFileDialog>(w, "saveFileDialog1"), a));
 			Apply(w, 1, 2, 3, "Forest", "");
 			Dialog(() => Menu(w, "Меню", "Глобальная карта", "Загрузить"), Pick(Field<OpenFileDialog>(w, "openFileDialog2"), a));
 			Assert.Equal("10|City|True|city.map", Select(w, 1, 2));
+			Assert.Equal("9|" + new string('v', 30) + "|True|" + new string('m', 30), Select(w, 0, 2));
 			Dialog(() => Menu(w, "Меню", "Глобальная карта", "Сохранить"), Pick(Field<SaveFileDialog>(w, "saveFileDialog1"), b));
 			Assert.Equal(File.ReadAllBytes(a), File.ReadAllBytes(b));
 			Assert.Equal(new byte[] { 42, 23 }, File.ReadAllBytes(a).Take(2));
+			Assert.Equal(2 + 43 * 24 * 62, File.ReadAllBytes(a).Length);
 			Dialog(() => w.Close(), m => Click(m, "No"));
 			f.Close();
 		}
