@@ -273,9 +273,7 @@ namespace MapaEditor
 
         private void button4_Click(object sender, EventArgs e)
         {
-            // The change flag is cleared before the dialog runs, so it is cleared even when the
-            // save is cancelled.
-            change = false;
+            // The change flag is cleared once the file is written, so a cancelled save keeps it.
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 FileInfo worldmap;
@@ -343,6 +341,7 @@ namespace MapaEditor
 
                             }
                     }
+                    change = false;
                 }
                 else
                 {
@@ -400,11 +399,10 @@ namespace MapaEditor
 
         private void Form5_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The change flag is cleared before asking. Answering No, or cancelling the save
-            // dialog, closes the form without saving.
+            // Answering No closes the form without saving. Cancelling the save dialog keeps the
+            // form open with its changes.
             if (change == true)
             {
-                change = false;
                 DialogResult result =
                 MessageBox.Show(
                     "Глобальная карта была изменена, хотите сохранить изменения?",
@@ -472,6 +470,7 @@ namespace MapaEditor
                                     
                                     }
                             }
+                            change = false;
                         }
                         else
                         {
@@ -479,6 +478,7 @@ namespace MapaEditor
                             return;
                         }
                     }
+                    else e.Cancel = true;
                 }
             }
         }

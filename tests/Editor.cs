@@ -166,8 +166,8 @@ namespace MapaEditor.Tests
 			return text;
 		}
 
-		/// <summary>The answer to dialog: file, then Open or Save.</summary>
-		public static Action<Form> Pick(FileDialog dialog, string file)
+		/// <summary>The answer to dialog: file, then Open or Save, or the button given.</summary>
+		public static Action<Form> Pick(FileDialog dialog, string file, string button = null)
 		{
 			dialog.FileName = file;
 			return d =>
@@ -178,7 +178,7 @@ namespace MapaEditor.Tests
 				t.Tick += (s, e) =>
 				{
 					t.Stop();
-					Click(d, dialog is SaveFileDialog ? "Save" : "Open");
+					Click(d, button ?? (dialog is SaveFileDialog ? "Save" : "Open"));
 				};
 				t.Start();
 			};

@@ -133,14 +133,21 @@ namespace MapaEditor.Tests
 			Form1 f = NewMap();
 			Form5 w = Open(f);
 			Apply(w, 0, 0, 8, "Field", "field.map");
+			Apply(w, 1, 0, 9, new string('v', 40), "");
 			string file = Path.GetFullPath("maps/world.wmap");
 			File.Delete(file);
-			string question = Dialog(() => w.Close(), m => Click(m, "Yes"), Pick(Field<SaveFileDialog>(w, "saveFileDialog1"), file));
+			SaveFileDialog save = Field<SaveFileDialog>(w, "saveFileDialog1");
+			Dialog(() => Menu(w, "Меню", "Глобальная карта", "Сохранить"), Pick(save, file, "Cancel"));
+			string question = Dialog(() => w.Close(), m => Click(m, "Yes"), Pick(save, file, "Cancel"));
+			Assert.Contains("Глобальная карта была изменена, хотите сохранить изменения?", question);
+			Assert.False(w.IsDisposed);
+			question = Dialog(() => w.Close(), m => Click(m, "Yes"), Pick(save, file));
 			Assert.Contains("Глобальная карта была изменена, хотите сохранить изменения?", question);
 			Assert.True(w.IsDisposed);
 
 			w = Open(f);
 			Assert.Equal("8|Field|True|field.map", Select(w, 0, 0));
+			Assert.Equal("9|" + new string('v', 30) + "|True|", Select(w, 1, 0));
 			w.Close();
 			f.Close();
 		}
