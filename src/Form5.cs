@@ -194,6 +194,8 @@ namespace MapaEditor
 
         private void button2_Click(object sender, EventArgs e)
         {
+            // Without a chosen region type there is nothing to store.
+            if (comboBox1.SelectedIndex < 0) return;
             change = true;
             // The region fields always go into the cell last chosen with a left click, or into
             // cell (0,0) if none has been chosen yet.

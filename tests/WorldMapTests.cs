@@ -80,6 +80,11 @@ namespace MapaEditor.Tests
 			Assert.Equal(new Size(200, 100), Field<PictureBox>(w, "pictureBox1").Size);
 			Assert.Equal(Color.FromArgb(200, 0, 0), view.GetPixel(10, 5));
 			Assert.Equal(Color.Gray.ToArgb(), view.GetPixel(20, 5).ToArgb());
+
+			data.filename = Path.GetFullPath("big.png");
+			new Bitmap(1920, 1080).Save(data.filename, ImageFormat.Png);
+			View(Field<PictureBox>(w, "pictureBox1"));
+			Assert.Equal(new Size(1920, 1080), Field<PictureBox>(w, "pictureBox1").Size);
 			w.Close();
 			f.Close();
 		}
@@ -89,6 +94,7 @@ namespace MapaEditor.Tests
 		{
 			Form1 f = NewMap();
 			Form5 w = Open(f);
+			Click(w, "Применить");
 			Apply(w, 2, 3, 9, "Village", "village.map");
 			PictureBox p = Field<PictureBox>(w, "pictureBox1");
 			Mouse(p, 50, 70, MouseButtons.Right);
