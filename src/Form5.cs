@@ -106,13 +106,20 @@ namespace MapaEditor
                     {
                         // A second right click on the same cell only cancels the selection.
                         // Nothing is copied and the change flag stays as it was.
-                        if ((dx - rectan.x) == 0 && (dy - rectan.y) == 0) return;
+                        if ((dx - rectan.x) == 0 && (dy - rectan.y) == 0)
+                        {
+                            p.Dispose();
+                            gr.Dispose();
+                            return;
+                        }
                         change = true;
                         gr.DrawRectangle(p, rectan.x * 20, rectan.y * 20, (dx - rectan.x) * 20 + 20, (dy - rectan.y) * 20 + 20);
                         for (int i = rectan.y; i <= dy; i++)
                             for (int j = rectan.x; j <= dx; j++)
                                 map[i, j] = newm;
                     }
+                    p.Dispose();
+                    gr.Dispose();
                 }
                 else
                 {
@@ -147,6 +154,7 @@ namespace MapaEditor
                 pictureBox1.Height = bmp.Height;
                 pictureBox1.Width = bmp.Width;
                 gr.DrawImage(bmp, 0, 0);
+                bmp.Dispose();
             }
             catch (Exception)
             {
