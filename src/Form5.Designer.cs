@@ -254,15 +254,15 @@ namespace MapaEditor
 			this.загрузитьToolStripMenuItem.Name = "загрузитьToolStripMenuItem";
 			this.загрузитьToolStripMenuItem.Size = new Size(132, 22);
 			this.загрузитьToolStripMenuItem.Text = "Загрузить";
-			this.загрузитьToolStripMenuItem.Click += this.button3_Click;
+			this.загрузитьToolStripMenuItem.Click += this.загрузитьToolStripMenuItem_Click;
 			this.сохранитьToolStripMenuItem.Name = "сохранитьToolStripMenuItem";
 			this.сохранитьToolStripMenuItem.Size = new Size(132, 22);
 			this.сохранитьToolStripMenuItem.Text = "Сохранить";
-			this.сохранитьToolStripMenuItem.Click += this.button4_Click;
+			this.сохранитьToolStripMenuItem.Click += this.сохранитьToolStripMenuItem_Click;
 			this.картинкаКартыToolStripMenuItem.Name = "картинкаКартыToolStripMenuItem";
 			this.картинкаКартыToolStripMenuItem.Size = new Size(172, 22);
 			this.картинкаКартыToolStripMenuItem.Text = "Картинка карты";
-			this.картинкаКартыToolStripMenuItem.Click += this.button1_Click;
+			this.картинкаКартыToolStripMenuItem.Click += this.картинкаКартыToolStripMenuItem_Click;
 			this.comboBox2.FormattingEnabled = true;
 			this.comboBox2.Items.AddRange(new object[]
 			{

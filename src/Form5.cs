@@ -19,7 +19,7 @@ namespace MapaEditor
             pictureBox1.Refresh();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void картинкаКартыToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -281,7 +281,7 @@ namespace MapaEditor
             comboBox2.SelectedIndex = 0;
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void сохранитьToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The change flag is cleared once the file is written, so a cancelled save keeps it.
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -361,7 +361,7 @@ namespace MapaEditor
             }
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void загрузитьToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FileInfo worldmap;
             short i, j;
