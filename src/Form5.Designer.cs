@@ -77,7 +77,7 @@ namespace MapaEditor
 
 		private byte mapY;
 
-		private Form5.TMap[,] map = new Form5.TMap[256, 256];
+		private TMap[,] map = new TMap[256, 256];
 
 		protected override void Dispose(bool disposing)
 		{

@@ -39,10 +39,10 @@ namespace MapaEditor
             if (e.Button == MouseButtons.Left)
             {
                 // Each grid cell is 20x20 pixels, so the cell index is the pixel coordinate
-                // divided by 20. The integer division already truncates, so for a click at (47,
-                // 65) the cell is (2, 3). The map array is indexed [row, column], that is [y, x].
-                sel.x = Convert.ToInt16(Math.Floor((double)(e.X / 20)));
-                sel.y = Convert.ToInt16(Math.Floor((double)(e.Y / 20)));
+                // divided by 20. The integer division truncates, so for a click at (47, 65) the
+                // cell is (2, 3). The map array is indexed [row, column], that is [y, x].
+                sel.x = e.X / 20;
+                sel.y = e.Y / 20;
                 label3.Text = "Координаты(X,Y): " + sel.x + "," + sel.y; 
                 // The region type byte is used directly as the combo index. This relies on
                 // comboBox1 listing the types in file order, with type 0 as the first item.
@@ -68,8 +68,8 @@ namespace MapaEditor
                     Pen p = new Pen(Color.Blue, 1.0f);
                     TMap newm;
                     int dx, dy;
-                    dx = Convert.ToInt16(Math.Floor((double)(e.X / 20)));
-                    dy = Convert.ToInt16(Math.Floor((double)(e.Y / 20)));
+                    dx = e.X / 20;
+                    dy = e.Y / 20;
                     // The struct is copied by value, so every filled cell gets its own copy of the
                     // source cell's type, label, hide flag and linked map.
                     newm = map[rectan.y, rectan.x];
@@ -126,8 +126,8 @@ namespace MapaEditor
                     if (!rect)
                     {
                         rect = true;
-                        rectan.x = Convert.ToInt16(Math.Floor((double)(e.X / 20)));
-                        rectan.y = Convert.ToInt16(Math.Floor((double)(e.Y / 20)));
+                        rectan.x = e.X / 20;
+                        rectan.y = e.Y / 20;
                         pictureBox1.Refresh();
                     }
                 }
@@ -184,7 +184,7 @@ namespace MapaEditor
                         if (map[dy, dx].type < 11)
                         {
                             gr.DrawEllipse(p3, j + 6, i + 4, 8, 8);
-                            e.Graphics.DrawString(map[dy, dx].desc, font, sbrush, (float)j + 4, (float)i + 10);
+                            e.Graphics.DrawString(map[dy, dx].desc, font, sbrush, j + 4, i + 10);
                         }
                     // comboBox2 has an extra "Ничего" item at index 0, so its index is one above
                     // the type value. With "Ничего" selected the comparison is with -1, which a
@@ -258,16 +258,16 @@ namespace MapaEditor
                             b = Encoding.Convert(Encoding.Default, Encoding.Unicode, b);
                             char[] ch = EUni.GetChars(b);
                             map[i, j].desc = new string(ch);
-                            // Trimming with a one-element array of '\0' removes the zero padding,
-                            // so a label of 5 bytes becomes a 5-character string.
-                            map[i, j].desc = map[i, j].desc.Trim(new char[1]);
+                            // Trimming '\0' removes the zero padding, so a label of 5 bytes becomes
+                            // a 5-character string.
+                            map[i, j].desc = map[i, j].desc.Trim('\0');
                             map[i, j].type = map_data.ReadByte();
                             map[i, j].hide = map_data.ReadBoolean();
                             b = map_data.ReadBytes(30);
                             b = Encoding.Convert(Encoding.Default, Encoding.Unicode, b);
                             ch = EUni.GetChars(b);
                             map[i, j].map = new string(ch);
-                            map[i, j].map = map[i, j].map.Trim(new char[1]);
+                            map[i, j].map = map[i, j].map.Trim('\0');
                         }
                     map_data.Close();
                 }
@@ -302,8 +302,8 @@ namespace MapaEditor
                         // The grid size is taken from the control's current size, not from the
                         // values that were read. For an 843x467 picture this gives mapX = 42 and
                         // mapY = 23, which means 43 by 24 records are written.
-                        mapX = Convert.ToByte(Math.Floor((double)(pictureBox1.Width / 20)));
-                        mapY = Convert.ToByte(Math.Floor((double)(pictureBox1.Height / 20)));
+                        mapX = Convert.ToByte(pictureBox1.Width / 20);
+                        mapY = Convert.ToByte(pictureBox1.Height / 20);
                         // сохранение глобальной информации
                         map_data.Write(mapX);
                         map_data.Write(mapY);
@@ -386,14 +386,14 @@ namespace MapaEditor
                                 b = Encoding.Convert(Encoding.Default, Encoding.Unicode, b);
                                 char[] ch = EUni.GetChars(b);
                                 map[i, j].desc = new string(ch);
-                                map[i, j].desc = map[i, j].desc.Trim(new char[1]);
+                                map[i, j].desc = map[i, j].desc.Trim('\0');
                                 map[i, j].type = map_data.ReadByte();
                                 map[i, j].hide = map_data.ReadBoolean();
                                 b = map_data.ReadBytes(30);
                                 b = Encoding.Convert(Encoding.Default, Encoding.Unicode, b);
                                 ch = EUni.GetChars(b);
                                 map[i, j].map = new string(ch);
-                                map[i, j].map = map[i, j].map.Trim(new char[1]);
+                                map[i, j].map = map[i, j].map.Trim('\0');
                             }
                         map_data.Close();
                     }
@@ -437,8 +437,8 @@ namespace MapaEditor
                             worldmap.Delete();
                             using (BinaryWriter map_data = new BinaryWriter(worldmap.OpenWrite()))
                             {
-                                mapX = Convert.ToByte(Math.Floor((double)(pictureBox1.Width / 20)));
-                                mapY = Convert.ToByte(Math.Floor((double)(pictureBox1.Height / 20)));
+                                mapX = Convert.ToByte(pictureBox1.Width / 20);
+                                mapY = Convert.ToByte(pictureBox1.Height / 20);
                                 // сохранение глобальной информации
                                 map_data.Write(mapX);
                                 map_data.Write(mapY);
