@@ -48,11 +48,11 @@ namespace MapaEditor
 			this.открытьToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.сохранитьToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.нПрнесToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.праукаToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.правкаToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.отменитьToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.найтиToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.удалитьToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.ыыToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.предметыToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.спрайтыToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.актеровToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.очиститьЛандшафтToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -176,8 +176,8 @@ namespace MapaEditor
 		    this.listBox1.RightToLeft = System.Windows.Forms.RightToLeft.No;
 		    this.listBox1.Size = new System.Drawing.Size(689, 121);
 		    this.listBox1.TabIndex = 2;
-		    this.listBox1.MouseLeave += new System.EventHandler(this.listBox1_MouseUp);
-		    this.listBox1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.listBox1_MouseDown);
+		    this.listBox1.MouseLeave += new System.EventHandler(this.listBox1_MouseLeave);
+		    this.listBox1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.listBox1_MouseMove);
 		    // 
 		    // comboBox1
 		    // 
@@ -198,7 +198,7 @@ namespace MapaEditor
 		    // 
 		    this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem1,
-            this.праукаToolStripMenuItem,
+            this.правкаToolStripMenuItem,
             this.настройкиToolStripMenuItem,
             this.дополнительноToolStripMenuItem,
             this.эбаутToolStripMenuItem});
@@ -248,17 +248,17 @@ namespace MapaEditor
 		    this.нПрнесToolStripMenuItem.Text = "Н прнес";
 		    this.нПрнесToolStripMenuItem.Click += new System.EventHandler(this.нПрнесToolStripMenuItem_Click);
 		    // 
-		    // праукаToolStripMenuItem
+		    // правкаToolStripMenuItem
 		    // 
-		    this.праукаToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+		    this.правкаToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.отменитьToolStripMenuItem,
             this.найтиToolStripMenuItem,
             this.удалитьToolStripMenuItem1,
             this.очиститьЛандшафтToolStripMenuItem});
-		    this.праукаToolStripMenuItem.Enabled = false;
-		    this.праукаToolStripMenuItem.Name = "праукаToolStripMenuItem";
-		    this.праукаToolStripMenuItem.Size = new System.Drawing.Size(59, 20);
-		    this.праукаToolStripMenuItem.Text = "Правка";
+		    this.правкаToolStripMenuItem.Enabled = false;
+		    this.правкаToolStripMenuItem.Name = "правкаToolStripMenuItem";
+		    this.правкаToolStripMenuItem.Size = new System.Drawing.Size(59, 20);
+		    this.правкаToolStripMenuItem.Text = "Правка";
 		    // 
 		    // отменитьToolStripMenuItem
 		    // 
@@ -277,19 +277,19 @@ namespace MapaEditor
 		    // удалитьToolStripMenuItem1
 		    // 
 		    this.удалитьToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ыыToolStripMenuItem,
+            this.предметыToolStripMenuItem,
             this.спрайтыToolStripMenuItem,
             this.актеровToolStripMenuItem});
 		    this.удалитьToolStripMenuItem1.Name = "удалитьToolStripMenuItem1";
 		    this.удалитьToolStripMenuItem1.Size = new System.Drawing.Size(186, 22);
 		    this.удалитьToolStripMenuItem1.Text = "Удалить";
 		    // 
-		    // ыыToolStripMenuItem
+		    // предметыToolStripMenuItem
 		    // 
-		    this.ыыToolStripMenuItem.Name = "ыыToolStripMenuItem";
-		    this.ыыToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
-		    this.ыыToolStripMenuItem.Text = "Предметы";
-		    this.ыыToolStripMenuItem.Click += new System.EventHandler(this.удалитьВсеПредметыToolStripMenuItem_Click);
+		    this.предметыToolStripMenuItem.Name = "предметыToolStripMenuItem";
+		    this.предметыToolStripMenuItem.Size = new System.Drawing.Size(131, 22);
+		    this.предметыToolStripMenuItem.Text = "Предметы";
+		    this.предметыToolStripMenuItem.Click += new System.EventHandler(this.удалитьВсеПредметыToolStripMenuItem_Click);
 		    // 
 		    // спрайтыToolStripMenuItem
 		    // 
@@ -444,7 +444,7 @@ namespace MapaEditor
 		private System.Windows.Forms.ToolStripMenuItem открытьToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem сохранитьToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem нПрнесToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem праукаToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem правкаToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem отменитьToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem найтиToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem очиститьЛандшафтToolStripMenuItem;
@@ -467,7 +467,7 @@ namespace MapaEditor
 		public System.Windows.Forms.RichTextBox richTextBox1;
 		private System.Windows.Forms.Timer timer1;
 		private System.Windows.Forms.ToolStripMenuItem удалитьToolStripMenuItem1;
-		private System.Windows.Forms.ToolStripMenuItem ыыToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem предметыToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem спрайтыToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem дополнительноToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem глобальнаяКартаToolStripMenuItem;

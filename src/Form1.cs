@@ -512,7 +512,7 @@ namespace MapaEditor
 			mapanakui[3, 1] = 0;
 			pictureBox1.Enabled = true;
 			this.сохранитьToolStripMenuItem.Enabled = true;
-			this.праукаToolStripMenuItem.Enabled = true;
+			this.правкаToolStripMenuItem.Enabled = true;
 			this.camY = 0;
 			this.camX = 0;
 			pictureBox1.Refresh();
@@ -928,7 +928,7 @@ namespace MapaEditor
 					pictureBox1.Refresh();
 					button1.Enabled = true;
 					this.сохранитьToolStripMenuItem.Enabled = true;
-					this.праукаToolStripMenuItem.Enabled = true;
+					this.правкаToolStripMenuItem.Enabled = true;
 					this.richTextBox1.AppendText("\nЗагрузка карты  - " + data.namaeva);
 				}
 				return;
@@ -1257,10 +1257,10 @@ namespace MapaEditor
 		}
 
 		/// <summary>
-		/// Wired to MouseMove, so the preview updates as the pointer moves. An index out of range
-		/// or a missing file raises an exception, and the catch just hides the panel.
+		/// The preview updates as the pointer moves. An index out of range or a missing file
+		/// raises an exception, and the catch just hides the panel.
 		/// </summary>
-		private void listBox1_MouseDown(object sender, MouseEventArgs e)
+		private void listBox1_MouseMove(object sender, MouseEventArgs e)
 		{
 			try
 			{
@@ -1309,7 +1309,7 @@ namespace MapaEditor
 			}
 		}
 
-		private void listBox1_MouseUp(object sender, EventArgs e)
+		private void listBox1_MouseLeave(object sender, EventArgs e)
 		{
 			panel1.Visible = false;
 		}
