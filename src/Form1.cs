@@ -23,7 +23,7 @@ namespace MapaEditor
 		public byte kolspr;
 		public byte kolact;
 
-       private bool flag1 = false;
+       private bool corner = false;
 		public TItem[] Item = new TItem[256];
 		public TItem[] Stuff = new TItem[256];
 		public TSpr[] Sprite = new TSpr[256];
@@ -37,8 +37,8 @@ namespace MapaEditor
 		public short[,] stuffnakui = new short[1025, 1025];
 		public short[,] sprnakui = new short[1025, 1025];
 		public short[,] actnakui = new short[1025, 1025];
-		private Bitmap uBitmap = new Bitmap(@"bmp/bkg.png");
-		private Bitmap dBitmap = new Bitmap(@"bmp/mask.png");
+		private Bitmap flipBitmap = new Bitmap(@"bmp/bkg.png");
+		private Bitmap maskBitmap = new Bitmap(@"bmp/mask.png");
 
 		Pen pen = new Pen(Color.Black, 1);
 		SolidBrush brush = new SolidBrush(Color.Red);
@@ -95,7 +95,7 @@ namespace MapaEditor
 		/// </summary>
 		public void loc(int X, int Y)
 		{
-			flag1 = false;
+			corner = false;
 			int MapX = 64, MapY = 32, TX, TY, TexX = 0, TexY = 0;
 
 			// The half-tile shift lines the box up with the tiles, which are drawn 32 px left and
@@ -111,7 +111,7 @@ namespace MapaEditor
 			fracY = MapY * frac(TY * 1.0 / MapY);
 			// Convert.ToInt32 rounds, so an offset like 63.6 becomes 64, which is one pixel past a
 			// 64-wide mask.
-			Color c = dBitmap.GetPixel(Convert.ToInt32(fracX), Convert.ToInt32(fracY));
+			Color c = maskBitmap.GetPixel(Convert.ToInt32(fracX), Convert.ToInt32(fracY));
 
 			// Each mask colour marks one corner triangle. A corner triangle belongs to an odd map
 			// row (2*TexY+1) next to the box, which is why it steps back one column and/or one row
@@ -119,7 +119,7 @@ namespace MapaEditor
 			// 2*TexY.
 			if (c == Color.FromArgb(255, 255, 0, 0))
 			{
-			   flag1 = true; 
+			   corner = true; 
 				TexY = TexY - 1;
 				TexX = TexX - 1;
 				sel.y = TexY * 2 + 1 + camY;
@@ -127,26 +127,26 @@ namespace MapaEditor
 			}
 			if (c == Color.FromArgb(255, 0, 0, 255))
 			{
-				 flag1 = true; 
+				 corner = true; 
 				TexY = TexY - 1;
 				sel.y = TexY * 2 + 1 + camY;
 				sel.x = TexX + camX;
 			}
 			if (c == Color.FromArgb(255, 0, 255, 0) )
 			{
-					 flag1 = true; 
+					 corner = true; 
 				sel.y = TexY * 2 + 1 + camY;
 				sel.x = TexX + camX;
 			}
 			if (c == Color.FromArgb(255, 255, 255, 0))
 			{
-					 flag1 = true; 
+					 corner = true; 
 				TexX = TexX - 1;
 				sel.y = TexY * 2 + 1 + camY;
 				sel.x = TexX + camX;
 			}
 
-	if (!flag1)			{
+	if (!corner)			{
 			sel.y = TexY * 2 + camY;
 			sel.x = TexX + camX;
 			}
@@ -472,7 +472,7 @@ namespace MapaEditor
 			// Alpha is 0 here. MakeTransparent compares full ARGB values, so the match depends on
 			// how the loaded pixels store alpha.
 			data.transp = Color.FromArgb(0, mr, mg, mb);
-			uBitmap.MakeTransparent(data.transp);
+			flipBitmap.MakeTransparent(data.transp);
 			t1 = Environment.TickCount;
 			pictureBox1.Refresh();
 			listBox1.Items.Clear();
@@ -602,8 +602,8 @@ namespace MapaEditor
 		private void pictureBox1_Paint(object sender, PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			bool stuff = false, stuffusel = false, sprata = false, ignora = false;
-			int newoffsetkaalmosha, newoffsetsprata, j = 0, i = 0;
+			bool stuff = false, found = false, sprata = false, actor = false;
+			int newoffsetstuff, newoffsetsprata, j = 0, i = 0;
 			short curx, cury;
 			short zx = camX, zy = camY;
 			Rectangle r;
@@ -628,10 +628,10 @@ namespace MapaEditor
 						{
 							// A rotated cell is drawn from a horizontally mirrored copy, made per
 							// cell and per frame, so the shared bitmap in Item is never flipped.
-							uBitmap =new Bitmap(Item[mapanakui[zy, zx]].bmp);
-							uBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
-							g.DrawImage(uBitmap, curx - 32, cury - 16 - (uBitmap.Height - 32));
-							uBitmap.Dispose();
+							flipBitmap =new Bitmap(Item[mapanakui[zy, zx]].bmp);
+							flipBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
+							g.DrawImage(flipBitmap, curx - 32, cury - 16 - (flipBitmap.Height - 32));
+							flipBitmap.Dispose();
 						}
 						else
 							g.DrawImage(Item[mapanakui[zy, zx]].bmp, curx - 32, cury - 16 - (Item[mapanakui[zy, zx]].bmp.Height - 32));
@@ -641,31 +641,31 @@ namespace MapaEditor
 						//если у текущей клетки есть спрайт, то создаем соответствующую переменную и выводим графику
 						if (sprnakui[zy, zx] < kolspr)	sprata = true;
 						//если у текущей клетки есть актер, то создаем соответствующую переменную и выводим графику
-						if (actnakui[zy, zx] < kolact)	ignora = true;
+						if (actnakui[zy, zx] < kolact)	actor = true;
 						//если текущая клетка равна той, что необходимо найти - то создаем соответствующую переменную
-						if (findi == mapanakui[zy, zx]) stuffusel = true;
+						if (findi == mapanakui[zy, zx]) found = true;
 					}
 					if ((stuff) && (data.HStuff==false))  //выводим предмет
 					{
 						if (rotatenakui[zy, zx] == 1)
 						{
-							uBitmap = new Bitmap(Stuff[stuffnakui[zy, zx]].bmp);
-							uBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
-							if (uBitmap.Width > 64)
-								newoffsetkaalmosha =((uBitmap.Width / 2) - 32);
-							else newoffsetkaalmosha = 0;
-							g.DrawImage(uBitmap, curx - 32 - newoffsetkaalmosha, cury - 16 - (uBitmap.Height - 32));
-							uBitmap.Dispose();
+							flipBitmap = new Bitmap(Stuff[stuffnakui[zy, zx]].bmp);
+							flipBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
+							if (flipBitmap.Width > 64)
+								newoffsetstuff =((flipBitmap.Width / 2) - 32);
+							else newoffsetstuff = 0;
+							g.DrawImage(flipBitmap, curx - 32 - newoffsetstuff, cury - 16 - (flipBitmap.Height - 32));
+							flipBitmap.Dispose();
 						}
 						else
 						{
 							if (Stuff[stuffnakui[zy, zx]].bmp.Width > 64)
-								newoffsetkaalmosha = ((Stuff[stuffnakui[zy, zx]].bmp.Width / 2) - 32);
-							else newoffsetkaalmosha = 0;
-							g.DrawImage(Stuff[stuffnakui[zy, zx]].bmp, curx - 32 - newoffsetkaalmosha, cury - 16 - (Stuff[stuffnakui[zy, zx]].bmp.Height - 32));
+								newoffsetstuff = ((Stuff[stuffnakui[zy, zx]].bmp.Width / 2) - 32);
+							else newoffsetstuff = 0;
+							g.DrawImage(Stuff[stuffnakui[zy, zx]].bmp, curx - 32 - newoffsetstuff, cury - 16 - (Stuff[stuffnakui[zy, zx]].bmp.Height - 32));
 						}
 						//если необходимо найти предмет, то после вывода предмета , выводим выделение
-						if (finds == stuffnakui[zy, zx]) stuffusel = true;
+						if (finds == stuffnakui[zy, zx]) found = true;
 						stuff = false;
 					}
 					//если у текущей клетки есть спрайт, то создаем соответствующую переменную и выводим графику
@@ -691,7 +691,7 @@ namespace MapaEditor
 						sprata = false;
 					}
 					//если у текущей клетки есть актёр, то создаем дополнительную переменную, берем графику от активного спрайта у актёра и выводим для неё тики
-					if ((ignora) && (data.HAct==false))
+					if ((actor) && (data.HAct==false))
 					{
 						byte spr = Act[actnakui[zy, zx]].sprID;
 						r = new Rectangle((tick[Sprite[spr].kolkadr[0]] * Sprite[spr].w),
@@ -709,7 +709,7 @@ namespace MapaEditor
 												cury - 16 - (Sprite[spr].h - 32),
 												r,
 												GraphicsUnit.Pixel);
-						ignora = false;
+						actor = false;
 
 					}
 					//если координаты текущей клетки являются координатами выбранной клетки
@@ -719,7 +719,7 @@ namespace MapaEditor
 						i = (cury - 16);
 						j = (curx - 32);
 					}
-					if (stuffusel)
+					if (found)
 					{
 						pnts = new System.Drawing.Point[] {
 							new System.Drawing.Point(curx -  8, cury -20),
@@ -727,7 +727,7 @@ namespace MapaEditor
 							new System.Drawing.Point(curx , cury - 4),
 							new System.Drawing.Point(curx - 8, cury-20),}; 
 						g.FillPolygon(brush, pnts);
-						stuffusel = false;
+						found = false;
 					}
 					zx = (short)(zx + 1);
 				}
@@ -742,10 +742,10 @@ namespace MapaEditor
 					{
 						if (this.rotatenakui[zy + 1, zx] == 1)
 						{
-							uBitmap = new Bitmap(Item[mapanakui[zy + 1, zx]].bmp);
-							uBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
-							g.DrawImage(uBitmap, curx, cury - (uBitmap.Height - 32));
-							uBitmap.Dispose();
+							flipBitmap = new Bitmap(Item[mapanakui[zy + 1, zx]].bmp);
+							flipBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
+							g.DrawImage(flipBitmap, curx, cury - (flipBitmap.Height - 32));
+							flipBitmap.Dispose();
 						}
 						else
 							g.DrawImage(Item[mapanakui[zy + 1, zx]].bmp, curx , cury - (Item[mapanakui[zy + 1, zx]].bmp.Height - 32));
@@ -754,31 +754,31 @@ namespace MapaEditor
 						//если у текущей клетки есть спрайт, то создаем соответствующую переменную и выводим графику
 						if (sprnakui[zy + 1, zx] < kolspr) sprata = true;
 						//если у текущей клетки есть актер, то создаем соответствующую переменную и выводим графику
-						if (actnakui[zy + 1, zx] < kolact) ignora = true;
+						if (actnakui[zy + 1, zx] < kolact) actor = true;
 						//если текущая клетка равна той, что необходимо найти - то создаем соответствующую переменную
-						if (findi == mapanakui[zy + 1, zx]) stuffusel = true;
+						if (findi == mapanakui[zy + 1, zx]) found = true;
 					}
 					if ((stuff) && (data.HStuff == false))  //выводим предмет
 					{
 						if (rotatenakui[zy + 1, zx] == 1)
 						{
-							uBitmap = new Bitmap(Stuff[stuffnakui[zy + 1, zx]].bmp);
-							uBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
-							if (uBitmap.Width > 64)
-								newoffsetkaalmosha = ((uBitmap.Width / 2) - 32);
-							else newoffsetkaalmosha = 0;
-							g.DrawImage(uBitmap, curx - newoffsetkaalmosha, cury - (uBitmap.Height - 32));
-							uBitmap.Dispose();
+							flipBitmap = new Bitmap(Stuff[stuffnakui[zy + 1, zx]].bmp);
+							flipBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
+							if (flipBitmap.Width > 64)
+								newoffsetstuff = ((flipBitmap.Width / 2) - 32);
+							else newoffsetstuff = 0;
+							g.DrawImage(flipBitmap, curx - newoffsetstuff, cury - (flipBitmap.Height - 32));
+							flipBitmap.Dispose();
 						}
 						else
 						{
 							if (Stuff[stuffnakui[zy + 1, zx]].bmp.Width > 64)
-								newoffsetkaalmosha = ((Stuff[stuffnakui[zy + 1, zx]].bmp.Width / 2) - 32);
-							else newoffsetkaalmosha = 0;
-							g.DrawImage(Stuff[stuffnakui[zy + 1, zx]].bmp, curx - newoffsetkaalmosha, cury - (Stuff[stuffnakui[zy + 1, zx]].bmp.Height - 32));
+								newoffsetstuff = ((Stuff[stuffnakui[zy + 1, zx]].bmp.Width / 2) - 32);
+							else newoffsetstuff = 0;
+							g.DrawImage(Stuff[stuffnakui[zy + 1, zx]].bmp, curx - newoffsetstuff, cury - (Stuff[stuffnakui[zy + 1, zx]].bmp.Height - 32));
 						}
 						//если необходимо найти предмет, то после вывода предмета , выводим выделение
-						if (finds == stuffnakui[zy + 1, zx]) stuffusel = true;
+						if (finds == stuffnakui[zy + 1, zx]) found = true;
 						stuff = false;
 					}
 					//если у текущей клетки есть спрайт, то создаем соответствующую переменную и выводим графику
@@ -800,7 +800,7 @@ namespace MapaEditor
 						sprata = false;
 					}
 					//если у текущей клетки есть актёр, то создаем дополнительную переменную, берем графику от активного спрайта у актёра и выводим для неё тики
-					if ((ignora) && (data.HAct == false))
+					if ((actor) && (data.HAct == false))
 					{
 						byte spr = Act[actnakui[zy + 1, zx]].sprID;
 						r = new Rectangle((tick[Sprite[spr].kolkadr[0]] * Sprite[spr].w),
@@ -816,14 +816,14 @@ namespace MapaEditor
 												cury - (Sprite[spr].h - 32),
 												r,
 												GraphicsUnit.Pixel);
-						ignora = false;
+						actor = false;
 					}
 					if ((zy + 1) == sel.y && (zx == sel.x))
 					{
 						i = cury;
 						j = curx;
 					}
-					if (stuffusel)
+					if (found)
 					{
 						//рисуем пирамидку, отмечающую выбранный предмет
 						pnts2 = new System.Drawing.Point[] {
@@ -832,7 +832,7 @@ namespace MapaEditor
 							new System.Drawing.Point(curx + 32, cury + 16),
 							new System.Drawing.Point(curx + 24, cury + -4),};
 						g.FillPolygon(brush, pnts2);
-						stuffusel = false;
+						found = false;
 					}
 
 					zx = (short)(zx + 1);
@@ -859,10 +859,10 @@ namespace MapaEditor
 
 		private void Form1_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			// Closing disposes only the two mask bitmaps and stops the paint timer; aTimer keeps
-			// running until the process ends.
-			uBitmap.Dispose();
-			dBitmap.Dispose();
+			// Closing disposes only the flip and mask bitmaps and stops the paint timer; aTimer
+			// keeps running until the process ends.
+			flipBitmap.Dispose();
+			maskBitmap.Dispose();
 			timer1.Enabled = false;
 			return;
 		}
@@ -870,7 +870,7 @@ namespace MapaEditor
 		private void открытьToolStripMenuItem_Click(object sender, EventArgs e)
 		{		
 				FileInfo f;
-				short i, j, woot;
+				short i, j, cell;
 				byte[] tbyte = new byte[25];
 				Encoding unic = Encoding.Unicode;
 
@@ -896,12 +896,12 @@ namespace MapaEditor
 							for (i = 0; i <= mapY; i++)
 								for (j = 0; j <= mapX; j++)
 								{
-									woot = r.ReadInt16();
+									cell = r.ReadInt16();
 									// Each ground cell is one Int16 with the rotation flag in bit
 									// 0 and the tile index in the bits above it. A stored 7 gives
 									// rotation 1 and tile 3.
-									rotatenakui[i, j] = Convert.ToByte(woot & 0x01);
-									mapanakui[i, j] = Convert.ToInt16(woot >> 1);
+									rotatenakui[i, j] = Convert.ToByte(cell & 0x01);
+									mapanakui[i, j] = Convert.ToInt16(cell >> 1);
 								}
 							for (i = 0; i <= mapY; i++)
 								for (j = 0; j <= mapX; j++)
@@ -938,12 +938,12 @@ namespace MapaEditor
 
 		private void сохранитьToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-				short i, j, woot;
+				short i, j, cell;
 				FileInfo f;
 				byte[] tbyte = new byte[25];
 				byte[] tbyte2;
 				Encoding unic = Encoding.Unicode;
-				Encoding utf = Encoding.Default;
+				Encoding ecp = Encoding.Default;
 				if (saveFileDialog1.ShowDialog() == DialogResult.OK)
 					if ((f = new FileInfo(saveFileDialog1.FileName)) != null)
 					{
@@ -956,7 +956,7 @@ namespace MapaEditor
 							// The name is written in Encoding.Default bytes and padded with zero
 							// bytes up to 25, the fixed header width that load reads back.
 							tbyte = unic.GetBytes(data.namaeva);
-							tbyte = Encoding.Convert(unic, utf, tbyte);
+							tbyte = Encoding.Convert(unic, ecp, tbyte);
 							int tval = tbyte.GetLength(0);
 							r.Write(tbyte);
 							if (tval < 25)
@@ -974,12 +974,12 @@ namespace MapaEditor
 							for (i = 0; i <= mapY; i++)
 								for (j = 0; j <= mapX; j++)
 								{
-									woot = mapanakui[i, j];									
+									cell = mapanakui[i, j];									
 									// Packs the tile as (index << 1) | rotation, the reverse of
 									// the load step. Tile 3 with rotation 1 is written as 7, and
 									// an empty cell (255) as 510 or 511.
-									woot = Convert.ToInt16((woot << 1) + rotatenakui[i,j]);
-									r.Write(woot);
+									cell = Convert.ToInt16((cell << 1) + rotatenakui[i,j]);
+									r.Write(cell);
 								}
 							for (i = 0; i <= mapY; i++)
 								for (j = 0; j <= mapX; j++)
